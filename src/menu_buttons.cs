@@ -71,7 +71,7 @@ public class menu_buttons : MonoBehaviour
 				left_b.renderer.enabled = true;
 				right_b.renderer.enabled = false;
 				PlayerPrefs.SetInt("lefty", 1);
-				Debug.Log("buttons "+ PlayerPrefs.GetInt("righty"));
+				Debug.Log("buttons "+ PlayerPrefs.GetInt("lefty"));
 				
 			}
 		}
