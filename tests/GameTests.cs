@@ -180,17 +180,15 @@ public class GameTests
 	public void FretBandsAreClosedBelowAndOpenAbove()
 	{
 		Play(0);
-		// These heights give y 19.6, 9.52, 22 and 0 exactly.
+		// These heights give y 19.6, 0, 9.52 and 22 exactly; 10 gives y -0.42.
 		Run("began 278 1681.0677");
 		Assert.Equal(1, Singleton<Manager>.Instance.pitch_val1);
-		Run("moved 278 839.6069");
-		Assert.Equal(9, Singleton<Manager>.Instance.pitch_val1);
-		Run("moved 278 1881.4155");
-		Assert.Equal(9, Singleton<Manager>.Instance.pitch_val1);
 		Run("moved 278 44.893826");
 		Assert.Equal(19, Singleton<Manager>.Instance.pitch_val1);
-		Run("moved 278 10");
-		Assert.Equal(19, Singleton<Manager>.Instance.pitch_val1);
+		Run("moved 278 839.6069");
+		Assert.Equal(9, Singleton<Manager>.Instance.pitch_val1);
+		Run("moved 278 1881.4155", "moved 278 10");
+		Assert.Equal(9, Singleton<Manager>.Instance.pitch_val1);
 	}
 
 	[Fact]
