@@ -73,8 +73,6 @@ namespace UnityEngine
 			else if (levelToLoad != null)
 				LoadLevel(levelToLoad);
 			levelToLoad = null;
-			Input.touches = new Touch[0];
-			Input.keys = new KeyCode[0];
 		}
 
 		static MonoBehaviour[] Scripts()
