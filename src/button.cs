@@ -280,7 +280,7 @@ public class button : MonoBehaviour
 			}
 			if( ratio >= 1.27 &&  ratio < 1.3)
 			{
-				mcamera.transform.position = new Vector3(9.225879f, 10.96221f, -10f);
+				mcamera.transform.position = new Vector3(9.773506f, 10.96221f, -10f);
 			}
 			if( ratio >= 1.3 &&  ratio < 1.4 )
 			{

@@ -76,7 +76,7 @@ public class GameTests
 	public void HandButtonsFlipLeftyAndTheShownSprite()
 	{
 		Menu(0);
-		Run("began 828 480", "ended 828 480");
+		Assert.Equal(1, Count(Run("began 828 480", "ended 828 480"), "Debug.Log: buttons 1"));
 		Assert.Equal(1, PlayerPrefs.GetInt("lefty"));
 		Assert.True(Shows("left"));
 		Assert.False(Shows("right"));
@@ -222,6 +222,7 @@ public class GameTests
 	[InlineData(0, 1000, 1800, 7.0f)]
 	[InlineData(0, 1920, 1000, 9.5f)]
 	[InlineData(1, 2160, 3840, 11.1446f)]
+	[InlineData(1, 1000, 1280, 9.773506f)]
 	public void CameraTakesTheRatioBandThenTheListedResolution(int lefty, int width, int height, float x)
 	{
 		Play(lefty, width, height);
