@@ -26,7 +26,7 @@ public class touchInput : MonoBehaviour
 			foreach(Touch touch in Input.touches)
 			{
 				Ray ray = camera.ScreenPointToRay(touch.position); //3D Object
-				if(Physics.Raycast(ray, out hit, Mathf.Infinity, (int)touchInputMask))
+				if(Physics.Raycast(ray, out hit, Mathf.Infinity, touchInputMask))
 				{
 					GameObject recipient = hit.transform.gameObject;
 					touchList.Add(recipient);
