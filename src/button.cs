@@ -43,7 +43,7 @@ public class button : MonoBehaviour
 		// the 1.7–1.9 band. In landscape the ratio is below 1 and no band matches.
 		screen_H = Screen.currentResolution.height;
 		screen_W = Screen.currentResolution.width;
-		ratio = screen_H*1.0f/screen_W*1.0f;
+		ratio = screen_H*1.0f/screen_W;
 		// Only the values 0 and 1 are handled. For any other "lefty" value neither branch runs and
 		// every object stays where the scene put it.
 		if (PlayerPrefs.GetInt ("lefty")== 0)// right
