@@ -54,8 +54,7 @@ namespace UnityEngine
 		{
 			Input.touches = touches;
 			Input.keys = keys;
-			MonoBehaviour[] scripts = Scripts();
-			foreach (MonoBehaviour b in scripts.Where(b => !b.started))
+			foreach (MonoBehaviour b in Scripts().Where(b => !b.started))
 			{
 				b.started = true;
 				b.Call("Start", null);
